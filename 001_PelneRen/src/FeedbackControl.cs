@@ -104,6 +104,7 @@ namespace PelneRen
             i.type = currentType;
             // The id returned by submit is stored only on this local item.
             i.id = FeedbackController.submit(i);
+            updateLatestIdeaList();
         }
 
         public void updateLatestIdeaList()
@@ -154,8 +155,8 @@ namespace PelneRen
                 return;
             }
             SendOrPostCallback callback = null;
-            // At most three rows are filled. With fewer items, the remaining rows keep the Loading
-            // text and disabled vote buttons from the first pass.
+            // At most three rows are filled. With fewer items, the remaining rows are cleared below,
+            // their vote buttons still disabled from the first pass.
             for (int i = 0; i < Math.Min(3, items.Length); i++)
             {
                 // Send runs the delegate synchronously on the UI thread, so the captured loop
@@ -171,6 +172,15 @@ namespace PelneRen
                 },
                 null);
             }
+            context.Send(delegate
+                         {
+                             for (int i = items.Length; i < 3; i++)
+                             {
+                                 labels[i].Text = "-";
+                                 votes[i].Text = "";
+                             }
+                         },
+                      null);
         }
 
         /// <summary>

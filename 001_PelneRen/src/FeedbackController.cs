@@ -34,9 +34,8 @@ namespace PelneRen
                 // arriving in several chunks may be cut short.
                 byte[] receivedBytes = new byte[20480];
                 int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
-                // The response is decoded as ASCII, so any byte above 127 becomes '?', even though
-                // the variable is named utf8.
-                string utf8 = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
+                response.Close();
+                string utf8 = System.Text.Encoding.UTF8.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback Fetch completed with " + totalBytesReceived + " Bytes of data");
 
                 // Fewer than 10 bytes is treated as no feedback, and the caller gets null rather
@@ -97,6 +96,7 @@ namespace PelneRen
 
                 byte[] receivedBytes = new byte[20480];
                 int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
+                response.Close();
                 string utf8 = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback request completed with " + totalBytesReceived + " Bytes of data");
                 // A status of 400 or above usually makes GetResponse throw a WebException, so this
@@ -141,6 +141,7 @@ namespace PelneRen
 
                 byte[] receivedBytes = new byte[20480];
                 int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
+                response.Close();
                 string utf8 = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback request completed with " + totalBytesReceived + " Bytes of data");
                 if ((int)response.StatusCode < 400)

@@ -44,10 +44,10 @@ namespace YoutubeSplitter
 
         public String checkForErrors(String output)
         {
-            if(output.Contains("Error while opening file")) {
+            if(output.Contains("Error while opening file") || output.Contains("Invalid data found when processing input")) {
                 return "Internal Error, while opening the file.\nMay be the file is corrupted or format is not supported.";
             }
-            if(output.Contains("no such file or directory")) {
+            if(output.IndexOf("no such file or directory", StringComparison.OrdinalIgnoreCase) >= 0) {
                 return "No such file or directory.";
             }
             if (output.Contains("I/O error occurred"))
