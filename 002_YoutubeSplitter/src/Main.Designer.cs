@@ -98,13 +98,13 @@ namespace YoutubeSplitter
             // 
             this.videoInfoLabel.Location = new System.Drawing.Point(110, 36);
             this.videoInfoLabel.Name = "videoInfoLabel";
-            this.videoInfoLabel.Size = new System.Drawing.Size(515, 42);
+            this.videoInfoLabel.Size = new System.Drawing.Size(515, 58);
             this.videoInfoLabel.Text = "-";
             // 
             // partLengthLabel
             // 
             this.partLengthLabel.AutoSize = true;
-            this.partLengthLabel.Location = new System.Drawing.Point(12, 86);
+            this.partLengthLabel.Location = new System.Drawing.Point(12, 102);
             this.partLengthLabel.Name = "partLengthLabel";
             this.partLengthLabel.Size = new System.Drawing.Size(95, 13);
             this.partLengthLabel.Text = "Part length (min)";
@@ -113,7 +113,7 @@ namespace YoutubeSplitter
             // 
             this.partLengthUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.partLengthUpDown.Value = new decimal(new int[] { 10, 0, 0, 0 });
-            this.partLengthUpDown.Location = new System.Drawing.Point(110, 84);
+            this.partLengthUpDown.Location = new System.Drawing.Point(110, 100);
             this.partLengthUpDown.Name = "partLengthUpDown";
             this.partLengthUpDown.Size = new System.Drawing.Size(60, 20);
             this.partLengthUpDown.TabIndex = 2;
@@ -121,7 +121,7 @@ namespace YoutubeSplitter
             // sizeLabel
             // 
             this.sizeLabel.AutoSize = true;
-            this.sizeLabel.Location = new System.Drawing.Point(190, 86);
+            this.sizeLabel.Location = new System.Drawing.Point(190, 102);
             this.sizeLabel.Name = "sizeLabel";
             this.sizeLabel.Size = new System.Drawing.Size(40, 13);
             this.sizeLabel.Text = "Size";
@@ -130,7 +130,7 @@ namespace YoutubeSplitter
             // 
             this.sizeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.sizeComboBox.FormattingEnabled = true;
-            this.sizeComboBox.Location = new System.Drawing.Point(230, 83);
+            this.sizeComboBox.Location = new System.Drawing.Point(230, 99);
             this.sizeComboBox.Name = "sizeComboBox";
             this.sizeComboBox.Size = new System.Drawing.Size(120, 21);
             this.sizeComboBox.TabIndex = 3;
@@ -143,14 +143,14 @@ namespace YoutubeSplitter
             // userLabel
             // 
             this.userLabel.AutoSize = true;
-            this.userLabel.Location = new System.Drawing.Point(12, 114);
+            this.userLabel.Location = new System.Drawing.Point(12, 130);
             this.userLabel.Name = "userLabel";
             this.userLabel.Size = new System.Drawing.Size(95, 13);
             this.userLabel.Text = "User name";
             // 
             // userTextBox
             // 
-            this.userTextBox.Location = new System.Drawing.Point(110, 111);
+            this.userTextBox.Location = new System.Drawing.Point(110, 127);
             this.userTextBox.Name = "userTextBox";
             this.userTextBox.Size = new System.Drawing.Size(150, 20);
             this.userTextBox.TabIndex = 4;
@@ -158,7 +158,7 @@ namespace YoutubeSplitter
             // passwordLabel
             // 
             this.passwordLabel.AutoSize = true;
-            this.passwordLabel.Location = new System.Drawing.Point(280, 114);
+            this.passwordLabel.Location = new System.Drawing.Point(280, 130);
             this.passwordLabel.Name = "passwordLabel";
             this.passwordLabel.Size = new System.Drawing.Size(60, 13);
             this.passwordLabel.Text = "Password";
@@ -166,7 +166,7 @@ namespace YoutubeSplitter
             // passwordTextBox
             // 
             this.passwordTextBox.PasswordChar = '*';
-            this.passwordTextBox.Location = new System.Drawing.Point(350, 111);
+            this.passwordTextBox.Location = new System.Drawing.Point(350, 127);
             this.passwordTextBox.Name = "passwordTextBox";
             this.passwordTextBox.Size = new System.Drawing.Size(150, 20);
             this.passwordTextBox.TabIndex = 5;
@@ -174,7 +174,7 @@ namespace YoutubeSplitter
             // proxyCheckBox
             // 
             this.proxyCheckBox.UseVisualStyleBackColor = true;
-            this.proxyCheckBox.Location = new System.Drawing.Point(510, 112);
+            this.proxyCheckBox.Location = new System.Drawing.Point(510, 128);
             this.proxyCheckBox.Name = "proxyCheckBox";
             this.proxyCheckBox.Size = new System.Drawing.Size(115, 17);
             this.proxyCheckBox.TabIndex = 6;
@@ -183,14 +183,14 @@ namespace YoutubeSplitter
             // titleLabel
             // 
             this.titleLabel.AutoSize = true;
-            this.titleLabel.Location = new System.Drawing.Point(12, 142);
+            this.titleLabel.Location = new System.Drawing.Point(12, 158);
             this.titleLabel.Name = "titleLabel";
             this.titleLabel.Size = new System.Drawing.Size(95, 13);
             this.titleLabel.Text = "Title";
             // 
             // titleTextBox
             // 
-            this.titleTextBox.Location = new System.Drawing.Point(110, 139);
+            this.titleTextBox.Location = new System.Drawing.Point(110, 155);
             this.titleTextBox.Name = "titleTextBox";
             this.titleTextBox.Size = new System.Drawing.Size(515, 20);
             this.titleTextBox.TabIndex = 7;
@@ -198,7 +198,7 @@ namespace YoutubeSplitter
             // descriptionLabel
             // 
             this.descriptionLabel.AutoSize = true;
-            this.descriptionLabel.Location = new System.Drawing.Point(12, 168);
+            this.descriptionLabel.Location = new System.Drawing.Point(12, 184);
             this.descriptionLabel.Name = "descriptionLabel";
             this.descriptionLabel.Size = new System.Drawing.Size(95, 13);
             this.descriptionLabel.Text = "Description";
@@ -206,7 +206,7 @@ namespace YoutubeSplitter
             // descriptionTextBox
             // 
             this.descriptionTextBox.Multiline = true;
-            this.descriptionTextBox.Location = new System.Drawing.Point(110, 165);
+            this.descriptionTextBox.Location = new System.Drawing.Point(110, 181);
             this.descriptionTextBox.Name = "descriptionTextBox";
             this.descriptionTextBox.Size = new System.Drawing.Size(515, 50);
             this.descriptionTextBox.TabIndex = 8;
@@ -214,14 +214,14 @@ namespace YoutubeSplitter
             // keywordsLabel
             // 
             this.keywordsLabel.AutoSize = true;
-            this.keywordsLabel.Location = new System.Drawing.Point(12, 224);
+            this.keywordsLabel.Location = new System.Drawing.Point(12, 240);
             this.keywordsLabel.Name = "keywordsLabel";
             this.keywordsLabel.Size = new System.Drawing.Size(95, 13);
             this.keywordsLabel.Text = "Keywords";
             // 
             // keywordsTextBox
             // 
-            this.keywordsTextBox.Location = new System.Drawing.Point(110, 221);
+            this.keywordsTextBox.Location = new System.Drawing.Point(110, 237);
             this.keywordsTextBox.Name = "keywordsTextBox";
             this.keywordsTextBox.Size = new System.Drawing.Size(240, 20);
             this.keywordsTextBox.TabIndex = 9;
@@ -229,7 +229,7 @@ namespace YoutubeSplitter
             // categoryLabel
             // 
             this.categoryLabel.AutoSize = true;
-            this.categoryLabel.Location = new System.Drawing.Point(370, 224);
+            this.categoryLabel.Location = new System.Drawing.Point(370, 240);
             this.categoryLabel.Name = "categoryLabel";
             this.categoryLabel.Size = new System.Drawing.Size(55, 13);
             this.categoryLabel.Text = "Category";
@@ -238,7 +238,7 @@ namespace YoutubeSplitter
             // 
             this.categoryComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.categoryComboBox.FormattingEnabled = true;
-            this.categoryComboBox.Location = new System.Drawing.Point(430, 221);
+            this.categoryComboBox.Location = new System.Drawing.Point(430, 237);
             this.categoryComboBox.Name = "categoryComboBox";
             this.categoryComboBox.Size = new System.Drawing.Size(120, 21);
             this.categoryComboBox.TabIndex = 10;
@@ -262,7 +262,7 @@ namespace YoutubeSplitter
             // privateCheckBox
             // 
             this.privateCheckBox.UseVisualStyleBackColor = true;
-            this.privateCheckBox.Location = new System.Drawing.Point(560, 222);
+            this.privateCheckBox.Location = new System.Drawing.Point(560, 238);
             this.privateCheckBox.Name = "privateCheckBox";
             this.privateCheckBox.Size = new System.Drawing.Size(65, 17);
             this.privateCheckBox.TabIndex = 11;
@@ -271,7 +271,7 @@ namespace YoutubeSplitter
             // playlistLabel
             // 
             this.playlistLabel.AutoSize = true;
-            this.playlistLabel.Location = new System.Drawing.Point(12, 252);
+            this.playlistLabel.Location = new System.Drawing.Point(12, 268);
             this.playlistLabel.Name = "playlistLabel";
             this.playlistLabel.Size = new System.Drawing.Size(95, 13);
             this.playlistLabel.Text = "Playlist";
@@ -280,7 +280,7 @@ namespace YoutubeSplitter
             // 
             this.playlistComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.playlistComboBox.FormattingEnabled = true;
-            this.playlistComboBox.Location = new System.Drawing.Point(110, 249);
+            this.playlistComboBox.Location = new System.Drawing.Point(110, 265);
             this.playlistComboBox.Name = "playlistComboBox";
             this.playlistComboBox.Size = new System.Drawing.Size(390, 21);
             this.playlistComboBox.TabIndex = 12;
@@ -291,7 +291,7 @@ namespace YoutubeSplitter
             // getPlaylistsButton
             // 
             this.getPlaylistsButton.UseVisualStyleBackColor = true;
-            this.getPlaylistsButton.Location = new System.Drawing.Point(510, 248);
+            this.getPlaylistsButton.Location = new System.Drawing.Point(510, 264);
             this.getPlaylistsButton.Name = "getPlaylistsButton";
             this.getPlaylistsButton.Size = new System.Drawing.Size(115, 23);
             this.getPlaylistsButton.TabIndex = 13;
@@ -302,7 +302,7 @@ namespace YoutubeSplitter
             // 
             this.splitButton.Enabled = false;
             this.splitButton.UseVisualStyleBackColor = true;
-            this.splitButton.Location = new System.Drawing.Point(110, 278);
+            this.splitButton.Location = new System.Drawing.Point(110, 294);
             this.splitButton.Name = "splitButton";
             this.splitButton.Size = new System.Drawing.Size(150, 23);
             this.splitButton.TabIndex = 14;
@@ -312,35 +312,35 @@ namespace YoutubeSplitter
             // videoIdsListBox
             // 
             this.videoIdsListBox.FormattingEnabled = true;
-            this.videoIdsListBox.Location = new System.Drawing.Point(270, 278);
+            this.videoIdsListBox.Location = new System.Drawing.Point(270, 294);
             this.videoIdsListBox.Name = "videoIdsListBox";
             this.videoIdsListBox.Size = new System.Drawing.Size(355, 56);
             this.videoIdsListBox.TabIndex = 15;
             // 
             // stepLabel
             // 
-            this.stepLabel.Location = new System.Drawing.Point(12, 342);
+            this.stepLabel.Location = new System.Drawing.Point(12, 358);
             this.stepLabel.Name = "stepLabel";
             this.stepLabel.Size = new System.Drawing.Size(300, 13);
             this.stepLabel.Text = "Choose a video";
             // 
             // statusLabel
             // 
-            this.statusLabel.Location = new System.Drawing.Point(320, 342);
+            this.statusLabel.Location = new System.Drawing.Point(320, 358);
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Size = new System.Drawing.Size(305, 13);
             this.statusLabel.Text = "-";
             // 
             // progressBar
             // 
-            this.progressBar.Location = new System.Drawing.Point(12, 360);
+            this.progressBar.Location = new System.Drawing.Point(12, 376);
             this.progressBar.Name = "progressBar";
             this.progressBar.Size = new System.Drawing.Size(613, 20);
             this.progressBar.TabIndex = 16;
             // 
             // updateStatusLabel
             // 
-            this.updateStatusLabel.Location = new System.Drawing.Point(12, 388);
+            this.updateStatusLabel.Location = new System.Drawing.Point(12, 404);
             this.updateStatusLabel.Name = "updateStatusLabel";
             this.updateStatusLabel.Size = new System.Drawing.Size(613, 13);
             this.updateStatusLabel.Text = "-";
@@ -348,7 +348,7 @@ namespace YoutubeSplitter
             // feedbackControl
             // 
             this.feedbackControl.AutoSize = true;
-            this.feedbackControl.Location = new System.Drawing.Point(9, 408);
+            this.feedbackControl.Location = new System.Drawing.Point(9, 424);
             this.feedbackControl.Name = "feedbackControl";
             this.feedbackControl.Size = new System.Drawing.Size(619, 281);
             this.feedbackControl.TabIndex = 17;
@@ -367,7 +367,7 @@ namespace YoutubeSplitter
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(637, 697);
+            this.ClientSize = new System.Drawing.Size(637, 713);
             this.Controls.Add(this.videoLabel);
             this.Controls.Add(this.videoTextBox);
             this.Controls.Add(this.browseButton);

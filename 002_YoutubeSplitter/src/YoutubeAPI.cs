@@ -167,7 +167,7 @@ namespace YoutubeSplitter {
 			upload_thread.Name = "YoutubeUpload";
 			upload_thread.Start();
 			// Thread is started above, we are ready to get out.
-			while (!upload_thread.IsAlive)
+			while (upload_thread.ThreadState == System.Threading.ThreadState.Unstarted)
 				;
 		}
 		public void uploadVideo()
@@ -260,8 +260,8 @@ namespace YoutubeSplitter {
 			System.Threading.Thread playlist_thread =  new System.Threading.Thread(fetchPlaylist_Worker);
 			playlist_thread.Name = "YoutubePlaylistFetch";
 			playlist_thread.Start();
-			// Returns only once the worker is running.
-			while (!playlist_thread.IsAlive)
+			// Returns only once the worker has started, which may also have finished by then.
+			while (playlist_thread.ThreadState == System.Threading.ThreadState.Unstarted)
 				;
 		}
 		private void fetchPlaylist_Worker()
