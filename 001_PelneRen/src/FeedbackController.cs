@@ -34,7 +34,7 @@ namespace PelneRen
                 // arriving in several chunks may be cut short.
                 byte[] receivedBytes = new byte[20480];
                 int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
-                response.Close();
+                stream.Close();
                 string utf8 = System.Text.Encoding.UTF8.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback Fetch completed with " + totalBytesReceived + " Bytes of data");
 
@@ -96,7 +96,7 @@ namespace PelneRen
 
                 byte[] receivedBytes = new byte[20480];
                 int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
-                response.Close();
+                stream.Close();
                 string utf8 = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback request completed with " + totalBytesReceived + " Bytes of data");
                 // A status of 400 or above usually makes GetResponse throw a WebException, so this
@@ -141,7 +141,7 @@ namespace PelneRen
 
                 byte[] receivedBytes = new byte[20480];
                 int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
-                response.Close();
+                stream.Close();
                 string utf8 = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback request completed with " + totalBytesReceived + " Bytes of data");
                 if ((int)response.StatusCode < 400)

@@ -71,7 +71,7 @@ namespace YoutubeSplitter
                 Stream resStream = webResponse.GetResponseStream();
                 byte[] tempBuffer = new byte[2048];
                 int readLength = resStream.Read(tempBuffer, 0, tempBuffer.Length);
-                webResponse.Close();
+                resStream.Close();
                 String resOutput = System.Text.Encoding.ASCII.GetString(tempBuffer, 0, readLength);
                 Console.WriteLine("Notify Cytalix Completed with " + resOutput);
             }

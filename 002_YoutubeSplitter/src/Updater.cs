@@ -85,7 +85,7 @@ namespace YoutubeSplitter
                         stringBuilder.Append(temp);
                     }
                 } while (count > 0); // any more data to read?
-                webResponse.Close();
+                responseStream.Close();
 
                 string fileStr = stringBuilder.ToString();
                 if (fileStr.Length > 5 && fileStr.StartsWith("CYTALIX"))
