@@ -33,13 +33,13 @@ namespace Tests
     /// </summary>
     static class Stand
     {
-        public static readonly string root, clip, accounts, reportLog;
+        public static readonly string clip, accounts, reportLog;
         public static readonly Process server;
         public static readonly Control ui;
 
         static Stand()
         {
-            root = AppDomain.CurrentDomain.BaseDirectory;
+            string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs", "servers.py")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             reportLog = Path.Combine(root, "stubs", "usage-report.log");
