@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using PelneRen;
 using Xunit;
 
 namespace Tests
@@ -84,6 +86,34 @@ namespace Tests
                 Assert.Equal("-1", window.text("vote1"));
                 Assert.StartsWith(id + ";;-1;;", Stand.ask("http://feedback.example/feedback/get.htm?type=2"));
             }
+        }
+
+        [Fact]
+        public void aListArrivingInPiecesIsReadWhole()
+        {
+            FeedbackItem[] items = null;
+            Stand.answering(request => new[] { "HTTP/1.0 200 OK\r\n\r\n2;;0;;Second;;two##", "1;;0;;First;;one" },
+                () => items = FeedbackController.getLatest(0));
+            Assert.Equal(new[] { "Second", "First" }, items.Select(item => item.title));
+        }
+
+        [Fact]
+        public void anOlderFetchEndingLaterLeavesTheRowsToTheNewer()
+        {
+            // The ideas are answered half a second after they are asked for, the praise at once.
+            ManualResetEvent ideasAsked = new ManualResetEvent(false);
+            Stand.answering(request => request.Contains("type=0") && ideasAsked.Set()
+                ? new[] { "", "HTTP/1.0 200 OK\r\n\r\n1;;0;;Old idea;;late" }
+                : new[] { "HTTP/1.0 200 OK\r\n\r\n2;;0;;New praise;;early" }, () =>
+            {
+                FeedbackControl control = (FeedbackControl)Stand.ui.Invoke(new Func<FeedbackControl>(() => new FeedbackControl()));
+                Func<string, Control> find = name => control.Controls.Find(name, true)[0];
+                Stand.ui.Invoke(new MethodInvoker(control.updateLatestIdeaList));
+                ideasAsked.WaitOne();
+                Stand.ui.Invoke(new MethodInvoker(() => ((RadioButton)find("sharePraise")).Checked = true));
+                Thread.Sleep(1000);
+                Assert.Equal("New praise", (string)Stand.ui.Invoke(new Func<string>(() => find("communityIdea1").Text)));
+            });
         }
     }
 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -96,6 +97,53 @@ namespace Tests
         public static string ask(string url)
         {
             return new WebClient { Proxy = WebRequest.DefaultWebProxy, Encoding = System.Text.Encoding.UTF8 }.DownloadString(url);
+        }
+
+        /// <summary>
+        /// Runs call with the program's proxy pointed at a host of the test's own, which answers each
+        /// request with reply(request), piece by piece, half a second apart.
+        /// </summary>
+        public static void answering(Func<string, string[]> reply, Action call)
+        {
+            TcpListener host = new TcpListener(IPAddress.Loopback, 0);
+            host.Start();
+            Thread accept = new Thread(() =>
+            {
+                try
+                {
+                    for (; ; )
+                    {
+                        Socket client = host.AcceptSocket();
+                        new Thread(() =>
+                        {
+                            using (client)
+                            {
+                                byte[] request = new byte[4096];
+                                string[] pieces = reply(Encoding.ASCII.GetString(request, 0, client.Receive(request)));
+                                for (int i = 0; i < pieces.Length; i++)
+                                {
+                                    Thread.Sleep(i == 0 ? 0 : 500);
+                                    client.Send(Encoding.UTF8.GetBytes(pieces[i]));
+                                }
+                            }
+                        }).Start();
+                    }
+                }
+                catch (Exception) { } // the host has stopped
+            });
+            accept.IsBackground = true;
+            accept.Start();
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)host.LocalEndpoint).Port);
+            try
+            {
+                call();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+                host.Stop();
+            }
         }
 
         public static void until(Func<bool> condition, string what)

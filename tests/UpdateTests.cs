@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Xunit;
 using YoutubeSplitter;
 
@@ -24,30 +21,18 @@ namespace Tests
         [Fact]
         public void aVersionFileWithoutTheSignIsRefused()
         {
-            TcpListener host = new TcpListener(IPAddress.Loopback, 0);
-            host.Start();
-            Thread answer = new Thread(() =>
-            {
-                using (Socket client = host.AcceptSocket())
-                {
-                    client.Receive(new byte[4096]);
-                    client.Send(System.Text.Encoding.ASCII.GetBytes(
-                        "HTTP/1.0 200 OK\r\nContent-Length: 23\r\n\r\nOTHER;;999;;9.9.9;;x;;y"));
-                }
-            });
-            answer.Start();
-            IWebProxy proxy = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)host.LocalEndpoint).Port);
-            try
-            {
-                Updater.instance.checkForUpdate();
-            }
-            finally
-            {
-                WebRequest.DefaultWebProxy = proxy;
-                host.Stop();
-            }
+            Stand.answering(request => new[] { "HTTP/1.0 200 OK\r\n\r\nOTHER;;999;;9.9.9;;x;;y" }, Updater.instance.checkForUpdate);
             Assert.Equal("Failed to check for updates.", Updater.instance.status);
+        }
+
+        [Fact]
+        public void aFailedDownloadStartsNoInstaller()
+        {
+            Stand.answering(request => new[] { "HTTP/1.0 200 OK\r\n\r\nCYTALIX;;999;;9.9.9;;http://www.cytalix.example/YTSplitter/missing.bin;;y" },
+                Updater.instance.checkForUpdate);
+            Updater.instance.startDownloadAndInstallUpdate();
+            Stand.closeDialog("Panic !");
+            Stand.until(() => Updater.instance.status == "Failed to download the update.", "the failed download");
         }
 
         [Fact]

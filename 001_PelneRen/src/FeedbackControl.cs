@@ -14,6 +14,7 @@ namespace PelneRen
         /// </summary>
         private FeedbackItem[] items;
         private SynchronizationContext context = SynchronizationContext.Current;
+        private Thread latestFetch; // the fetch started last; only it fills the rows
 
         public FeedbackControl()
         {
@@ -111,6 +112,7 @@ namespace PelneRen
         {
             Thread t = new Thread(updateLatestBackground);
             t.Name = "Feedback Fetch Thread";
+            latestFetch = t;
             t.Start();
             // Spins only until the fetch thread has started, then returns; the fetch keeps running
             // in the background.
@@ -136,11 +138,15 @@ namespace PelneRen
                                  }
                              },
                           null);
-            // Reads currentType on the fetch thread, so a kind switch during the fetch affects
-            // only the next call.
-            items = FeedbackController.getLatest(currentType);
+            // Reads currentType on the fetch thread. A fetch started meanwhile (a kind switch or a
+            // Send) supersedes this one, whose result is then dropped even when it ends later; the
+            // rows are filled from this fetch's own list.
+            FeedbackItem[] latest = FeedbackController.getLatest(currentType);
+            if (Thread.CurrentThread != latestFetch)
+                return;
+            items = latest;
             // A null result shows "No data !" in all three rows and keeps voting disabled.
-            if (items == null)
+            if (latest == null)
             {
                 context.Send(delegate
                              {
@@ -157,24 +163,24 @@ namespace PelneRen
             SendOrPostCallback callback = null;
             // At most three rows are filled. With fewer items, the remaining rows are cleared below,
             // their vote buttons still disabled from the first pass.
-            for (int i = 0; i < Math.Min(3, items.Length); i++)
+            for (int i = 0; i < Math.Min(3, latest.Length); i++)
             {
                 // Send runs the delegate synchronously on the UI thread, so the captured loop
                 // variable i still holds this pass's value when the delegate reads it.
                 context.Send(callback = delegate
                 {
-                    labels[i].Text = items[i].title;
-                    descs[i].Text = items[i].description;
-                    votes[i].Text = items[i].votes.ToString();
-                    toolTip.SetToolTip(labels[i], items[i].description);
-                    toolTip.SetToolTip(descs[i], items[i].description);
+                    labels[i].Text = latest[i].title;
+                    descs[i].Text = latest[i].description;
+                    votes[i].Text = latest[i].votes.ToString();
+                    toolTip.SetToolTip(labels[i], latest[i].description);
+                    toolTip.SetToolTip(descs[i], latest[i].description);
                     likes[i].Enabled = dislikes[i].Enabled = true;
                 },
                 null);
             }
             context.Send(delegate
                          {
-                             for (int i = items.Length; i < 3; i++)
+                             for (int i = latest.Length; i < 3; i++)
                              {
                                  labels[i].Text = "-";
                                  votes[i].Text = "";

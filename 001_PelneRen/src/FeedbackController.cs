@@ -30,10 +30,12 @@ namespace PelneRen
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 Stream stream = response.GetResponseStream();
 
-                // Only one Read call is made, so at most 20480 bytes are kept and a response
-                // arriving in several chunks may be cut short.
+                // Reads until the response ends, so a response arriving in several chunks is kept
+                // whole; at most 20480 bytes are kept.
                 byte[] receivedBytes = new byte[20480];
-                int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
+                int totalBytesReceived = 0, count;
+                while ((count = stream.Read(receivedBytes, totalBytesReceived, receivedBytes.Length - totalBytesReceived)) > 0)
+                    totalBytesReceived += count;
                 stream.Close();
                 string utf8 = System.Text.Encoding.UTF8.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback Fetch completed with " + totalBytesReceived + " Bytes of data");

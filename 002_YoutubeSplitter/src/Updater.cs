@@ -47,7 +47,7 @@ namespace YoutubeSplitter
             updateThread = new Thread(new ThreadStart(this.checkForUpdate));
             updateThread.Name = "Update Check Thread";
             updateThread.Start();
-            while (!updateThread.IsAlive) ;
+            while (updateThread.ThreadState == System.Threading.ThreadState.Unstarted) ;
         }
 
         public void startDownloadAndInstallUpdate()
@@ -56,7 +56,7 @@ namespace YoutubeSplitter
             updateThread = new Thread(new ThreadStart(this.downloadAndInstallUpdate));
             updateThread.Name = "Update Installer Thread";
             updateThread.Start();
-            while (!updateThread.IsAlive) ;
+            while (updateThread.ThreadState == System.Threading.ThreadState.Unstarted) ;
         }
 
         public void checkForUpdate()
@@ -115,7 +115,7 @@ namespace YoutubeSplitter
             {
                 Console.WriteLine("Silent Exception Catching for updater Thread : " + exp.Message);
                 MessageBox.Show("Debug Output From Updater Thread : \n" + exp.Message, "Panic !");
-                status = "Done.";
+                status = "Failed to check for updates.";
             }
         }
 
@@ -130,7 +130,10 @@ namespace YoutubeSplitter
             }
             
             status = "Downloading...";
-            downloadUpdateFile(url, currentFilePath + "/" + "update.bin");
+            if (!downloadUpdateFile(url, currentFilePath + "/" + "update.bin"))
+            {
+                return;
+            }
 
             try
             {
@@ -141,10 +144,11 @@ namespace YoutubeSplitter
             }
             catch (Exception)
             {
+                status = "Failed to start the installer.";
             }
         }
 
-        public void downloadUpdateFile(string url, string toFile)
+        public bool downloadUpdateFile(string url, string toFile)
         {
             try
             {
@@ -168,17 +172,21 @@ namespace YoutubeSplitter
                     {
                         writer.Write(buffer, 0, count);
                         totalCount += count;
-                        status = "Downloading ... [" + (int)(((float)totalCount / (float)webResponse.ContentLength) * 100) + "%]";
+                        if (webResponse.ContentLength > 0)
+                            status = "Downloading ... [" + (int)(((float)totalCount / (float)webResponse.ContentLength) * 100) + "%]";
                     }
                 } while (count > 0); // any more data to read?
 
                 writer.Flush();
                 writer.Close();
                 downloadStream.Close();
+                return true;
             }
             catch(Exception exp) {
                 Console.WriteLine("Silent Exception Catching for downloader Thread : " + exp.Message);
                 MessageBox.Show("Debug Output From Update Downloader Thread : \n" + exp.Message, "Panic !");
+                status = "Failed to download the update.";
+                return false;
             }
         }
     }

@@ -257,6 +257,8 @@ namespace YoutubeSplitter {
 			
 			// Start the playlist fetch thread.
 			progressPercent = 0;
+			// Set before the thread starts, so a reader never sees the previous run's Done or Failed.
+			status = YoutubeAPI.STATUS_FETCHING_PLAYLISTS;
 			System.Threading.Thread playlist_thread =  new System.Threading.Thread(fetchPlaylist_Worker);
 			playlist_thread.Name = "YoutubePlaylistFetch";
 			playlist_thread.Start();

@@ -72,6 +72,7 @@ namespace YoutubeSplitter
             String error = checkForErrors(output);
             if (error != null)
             {
+                myProcess.Close();
                 MessageBox.Show(error, "Internal Engine Error");
                 return false;
             }
@@ -80,7 +81,8 @@ namespace YoutubeSplitter
             int pos2 = output.LastIndexOf("Audio: ") + 7;
             int pos3 = output.LastIndexOf("Duration: ") + 10;
             videoInfo = output.Substring(pos1, output.IndexOf('\n', pos1) - pos1);
-            audioInfo = output.Substring(pos2, output.IndexOf('\n', pos2) - pos2);
+            // A video without an audio stream has no "Audio: " line, and its audio info is left empty.
+            audioInfo = pos2 < 7 ? "" : output.Substring(pos2, output.IndexOf('\n', pos2) - pos2);
             durationStr = output.Substring(pos3, output.IndexOf(',', pos3) - pos3);
 
             String[] videoInfoCols = videoInfo.Split(",".ToCharArray());
@@ -100,6 +102,7 @@ namespace YoutubeSplitter
             duration = DateTime.Parse(durationStr);
 
             myProcess.WaitForExit();
+            myProcess.Close();
             
             return true;
         }
