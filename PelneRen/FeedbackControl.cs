@@ -7,7 +7,7 @@ namespace PelneRen
 {
     public partial class FeedbackControl : UserControl
     {
-        private int currentType = 0; // 0=idea,1=praise,2=problem,3=question
+        private int currentType = FeedbackItem.TYPE_IDEA;
         /// <summary>
         /// Holds the last fetched list. Vote button n acts on items[n], and the buttons are enabled
         /// only once that row is filled.
@@ -26,7 +26,7 @@ namespace PelneRen
             if (shareIdea.Checked)
             {
                 feedbackGroupBox.Text = "Share an idea ...";
-                currentType = 0;
+                currentType = FeedbackItem.TYPE_IDEA;
                 // Gray marks placeholder text. The hint is swapped only then, so text the user
                 // typed survives switching kinds.
                 if (ideaTextbox.ForeColor == Color.Gray)
@@ -41,7 +41,7 @@ namespace PelneRen
             if (shareQuestion.Checked)
             {
                 feedbackGroupBox.Text = "Ask a question ...";
-                currentType = 3;
+                currentType = FeedbackItem.TYPE_QUESTION;
                 if (ideaTextbox.ForeColor == Color.Gray)
                     ideaTextbox.Text = "Describe your question";
                 updateLatestIdeaList();
@@ -54,7 +54,7 @@ namespace PelneRen
             if (shareProblem.Checked)
             {
                 feedbackGroupBox.Text = "Report a problem ...";
-                currentType = 2;
+                currentType = FeedbackItem.TYPE_PROBLEM;
                 if (ideaTextbox.ForeColor == Color.Gray)
                     ideaTextbox.Text = "Describe the problem";
                 updateLatestIdeaList();
@@ -67,7 +67,7 @@ namespace PelneRen
             if (sharePraise.Checked)
             {
                 feedbackGroupBox.Text = "Cast your praise ...";
-                currentType = 1;
+                currentType = FeedbackItem.TYPE_PRAISE;
                 if (ideaTextbox.ForeColor == Color.Gray)
                     ideaTextbox.Text = "Describe your praise";
                 updateLatestIdeaList();
@@ -116,7 +116,7 @@ namespace PelneRen
             t.Start();
             // Spins only until the fetch thread has started, then returns; the fetch keeps running
             // in the background.
-            for (; ; ) { if (t.IsAlive) break; }
+            while (!t.IsAlive) ;
         }
 
         private void updateLatestBackground()
@@ -160,14 +160,13 @@ namespace PelneRen
                           null);
                 return;
             }
-            SendOrPostCallback callback = null;
             // At most three rows are filled. With fewer items, the remaining rows are cleared below,
             // their vote buttons still disabled from the first pass.
             for (int i = 0; i < Math.Min(3, latest.Length); i++)
             {
                 // Send runs the delegate synchronously on the UI thread, so the captured loop
                 // variable i still holds this pass's value when the delegate reads it.
-                context.Send(callback = delegate
+                context.Send(delegate
                 {
                     labels[i].Text = latest[i].title;
                     descs[i].Text = latest[i].description;
@@ -196,7 +195,7 @@ namespace PelneRen
         {
             Label[] votes = { vote1, vote2, vote3 };
 
-            bool result = FeedbackController.changeVote(items[i].id, "inc");
+            bool result = FeedbackController.changeVote(items[i].id, FeedbackController.ACTION_INCREASE);
             if (result)
             {
                 items[i].votes++;
@@ -208,7 +207,7 @@ namespace PelneRen
         {
             Label[] votes = { vote1, vote2, vote3 };
 
-            bool result = FeedbackController.changeVote(items[i].id, "dec");
+            bool result = FeedbackController.changeVote(items[i].id, FeedbackController.ACTION_DECREASE);
             if (result)
             {
                 items[i].votes--;
