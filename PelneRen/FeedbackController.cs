@@ -49,16 +49,16 @@ namespace PelneRen
 
                 // The body holds records separated by "##", each with fields separated by ";;" in
                 // the order id, votes, title, description.
-                String[] list = new String[] { "##" };
-                String[] parts = utf8.Split(list, StringSplitOptions.RemoveEmptyEntries);
+                String[] recordSeparator = new String[] { "##" };
+                String[] parts = utf8.Split(recordSeparator, StringSplitOptions.RemoveEmptyEntries);
                 
                 List<FeedbackItem> items = new List<FeedbackItem>();
                 for(int i=0; i<parts.Length ;i++)
                 {
-                    String[] subpart = new String[] { ";;" };
+                    String[] fieldSeparator = new String[] { ";;" };
                     // A record with fewer than four fields, or a non-numeric vote count, throws
                     // here and the whole fetch returns null.
-                    String[] itemParts = parts[i].Split(subpart, StringSplitOptions.None);
+                    String[] itemParts = parts[i].Split(fieldSeparator, StringSplitOptions.None);
                     // The type field is never set from the response, so every fetched item keeps
                     // type 0.
                     FeedbackItem item = new FeedbackItem();
@@ -99,18 +99,18 @@ namespace PelneRen
                 byte[] receivedBytes = new byte[20480];
                 int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
                 stream.Close();
-                string utf8 = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
+                string responseText = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback request completed with " + totalBytesReceived + " Bytes of data");
                 // A status of 400 or above usually makes GetResponse throw a WebException, so this
                 // else branch is rarely reached.
                 if((int) response.StatusCode < 400)
                 {
                     MessageBox.Show("Your feedback submitted successfully.", "Done");
-                    return utf8;
+                    return responseText;
                 }
                 else
                 {
-                    MessageBox.Show("Feedback submission failed.\n\nDetails :\n" + utf8, "Failed");
+                    MessageBox.Show("Feedback submission failed.\n\nDetails :\n" + responseText, "Failed");
                     return null;
                 }
                 
@@ -133,7 +133,7 @@ namespace PelneRen
             {
                 // Any action other than ACTION_INCREASE counts as a decrease. The id is added
                 // unencoded.
-                string url = FEEDBACK_SERVER + "/feedback/vote.htm?key=" + id.ToString() +
+                string url = FEEDBACK_SERVER + "/feedback/vote.htm?key=" + id +
                     "&increase=" + (action == ACTION_INCREASE ? "true" : "false");
                 Console.WriteLine("Feedback update vote -- start.");
 
@@ -144,7 +144,7 @@ namespace PelneRen
                 byte[] receivedBytes = new byte[20480];
                 int totalBytesReceived = stream.Read(receivedBytes, 0, receivedBytes.Length);
                 stream.Close();
-                string utf8 = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
+                string responseText = System.Text.Encoding.ASCII.GetString(receivedBytes, 0, totalBytesReceived);
                 Console.WriteLine("Feedback request completed with " + totalBytesReceived + " Bytes of data");
                 if ((int)response.StatusCode < 400)
                 {
@@ -152,7 +152,7 @@ namespace PelneRen
                 }
                 else
                 {
-                    MessageBox.Show("Feedback submission failed.\n\nDetails :\n" + utf8, "Failed");
+                    MessageBox.Show("Feedback submission failed.\n\nDetails :\n" + responseText, "Failed");
                     return false;
                 }
 
