@@ -43,10 +43,10 @@ namespace YoutubeSplitter
             this.title = title;
             this.privateMode = privateMode;
 
-            Thread updateThread = new Thread(new ThreadStart(this.notifyCytalix));
-            updateThread.Name = "CytalixNotify Thread";
-            updateThread.Start();
-            while (!updateThread.IsAlive) ;
+            Thread notifyThread = new Thread(new ThreadStart(this.notifyCytalix));
+            notifyThread.Name = "CytalixNotify Thread";
+            notifyThread.Start();
+            while (!notifyThread.IsAlive) ;
         }
 
         public void notifyCytalix()

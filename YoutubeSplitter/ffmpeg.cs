@@ -27,14 +27,14 @@ namespace YoutubeSplitter
 
         Process create_new_FFMPEG_process()
         {
-            Process a = new Process();
-            a.StartInfo.UseShellExecute = false;
-            a.StartInfo.CreateNoWindow = true;
-            a.StartInfo.RedirectStandardOutput = true;
-            a.StartInfo.RedirectStandardError = true;
-            a.StartInfo.FileName = get_FFMPEG_EXE();
+            Process process = new Process();
+            process.StartInfo.UseShellExecute = false;
+            process.StartInfo.CreateNoWindow = true;
+            process.StartInfo.RedirectStandardOutput = true;
+            process.StartInfo.RedirectStandardError = true;
+            process.StartInfo.FileName = get_FFMPEG_EXE();
 
-            return a;
+            return process;
         }
 
         public int getDurationInSeconds()
