@@ -71,7 +71,6 @@ namespace YoutubeSplitter
                 StringBuilder stringBuilder = new StringBuilder();
 
                 byte[] buffer = new byte[8192];
-                string temp = null;
                 int count = 0;
 
                 status = "Connected...";
@@ -80,9 +79,7 @@ namespace YoutubeSplitter
                     count = responseStream.Read(buffer, 0, buffer.Length);
                     if (count != 0)
                     {
-                        temp = System.Text.Encoding.ASCII.GetString(buffer, 0, count);
-
-                        stringBuilder.Append(temp);
+                        stringBuilder.Append(System.Text.Encoding.ASCII.GetString(buffer, 0, count));
                     }
                 } while (count > 0); // any more data to read?
                 responseStream.Close();
@@ -173,7 +170,7 @@ namespace YoutubeSplitter
                         writer.Write(buffer, 0, count);
                         totalCount += count;
                         if (webResponse.ContentLength > 0)
-                            status = "Downloading ... [" + (int)(((float)totalCount / (float)webResponse.ContentLength) * 100) + "%]";
+                            status = "Downloading ... [" + (int)(((float)totalCount / webResponse.ContentLength) * 100) + "%]";
                     }
                 } while (count > 0); // any more data to read?
 
